@@ -1,0 +1,32 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public partial class Collect : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+
+    /// <summary>
+    /// Dismisses the reward panel by deactivating it. It stays hidden until something activates it
+    /// again.
+    /// </summary>
+    public void CollectReward()
+    {
+        Debug.Log("Reward");
+        gameObject.SetActive(false);
+    }
+
+    public void GetReward(Item reward)
+    {
+        Reward = reward;
+    }
+}

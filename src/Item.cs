@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// This is a data asset. Unity never calls Start or Update on a ScriptableObject.
+/// </summary>
+public class Item : ScriptableObject
+{
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        
+    }
+}

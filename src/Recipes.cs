@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// This is a data asset. Unity never calls Start or Update on a ScriptableObject.
+/// </summary>
+public class Recipes : ScriptableObject
+{
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        
+    }
+}
