@@ -3,6 +3,11 @@ using UnityEngine.UI;
 
 public partial class Collect : MonoBehaviour
 {
+    public Text name;
+    public Text text;
+    public Image image;
+    public Item Reward;
+
     // Start is called before the first frame update
     void Start()
     {

@@ -3,6 +3,14 @@ using UnityEngine.UI;
 
 public partial class Combiner : MonoBehaviour
 {
+    public Transform add1;
+    public Transform add2;
+    public Recipes[] recipes;
+    public GameObject itemPrefab;
+    public Transform instantiateSpace;
+    public GameObject CollectedPanel;
+    public bool c;
+
     /// <summary>
     /// Arms c so that the next matching recipe creates exactly one new item.
     /// </summary>

@@ -3,6 +3,10 @@ using UnityEngine.UI;
 
 public partial class Inventory : MonoBehaviour
 {
+    public Reward[] rewards;
+    public Combiner combiner;
+    public int childcount;
+
     // Start is called before the first frame update
     void Start()
     {

@@ -6,6 +6,9 @@ using UnityEngine.UI;
 /// </summary>
 public class Item : ScriptableObject
 {
+    public Sprite image;
+    public string text;
+
     void Start()
     {
         

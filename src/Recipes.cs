@@ -5,6 +5,10 @@ using UnityEngine;
 /// </summary>
 public class Recipes : ScriptableObject
 {
+    public Item Add1;
+    public Item Add2;
+    public Item result;
+
     void Start()
     {
         

@@ -5,6 +5,10 @@ using UnityEngine;
 /// </summary>
 public class Reward : ScriptableObject
 {
+    public Item item;
+    public int itemsRequired;
+    public bool unlocked;
+
     void Start()
     {
         

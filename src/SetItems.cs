@@ -3,6 +3,10 @@ using UnityEngine.UI;
 
 public partial class SetItems : MonoBehaviour
 {
+    public Item item;
+    public Image image;
+    public Text nameText;
+
     // Start is called before the first frame update
     void Start()
     {
