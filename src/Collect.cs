@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class Collect : MonoBehaviour
+public class Collect : MonoBehaviour
 {
     public Text name;
     public Text text;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class Combiner : MonoBehaviour
+public class Combiner : MonoBehaviour
 {
     public Transform add1;
     public Transform add2;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class Inventory : MonoBehaviour
+public class Inventory : MonoBehaviour
 {
     public Reward[] rewards;
     public Combiner combiner;

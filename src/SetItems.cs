@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class SetItems : MonoBehaviour
+public class SetItems : MonoBehaviour
 {
     public Item item;
     public Image image;
