@@ -45,7 +45,7 @@ public class Combiner : MonoBehaviour
             {
                 // The panel is active only while its fields are written, then hidden again in the
                 // same pass.
-                CollectedPanel.gameObject.active = true;
+                CollectedPanel.active = true;
                 if(c)
                 {
                     GameObject newItem = Instantiate(itemPrefab, instantiateSpace);
@@ -56,7 +56,7 @@ public class Combiner : MonoBehaviour
                 CollectedPanel.GetComponent<Collect>().GetReward(recipe.result);
                 CollectedPanel.GetComponent<Collect>().name.text = recipe.result.name;
                 CollectedPanel.GetComponent<Collect>().image.sprite = recipe.result.image;
-                CollectedPanel.gameObject.active = false;
+                CollectedPanel.active = false;
             }
         }
         

@@ -64,7 +64,6 @@ public class GameObject : Object
         AddComponent<Transform>();
     }
 
-    public GameObject gameObject => this;
     public Transform transform => (Transform)components[0];
 
     public void SetActive(bool value) => active = value;
